@@ -31,7 +31,7 @@ public class BirdControler : MonoBehaviour
     }
     // 发生碰撞后的操作
     // CollisionEnter函数就代表当两个对象其中一个对象的碰撞体碰撞到另一个对象时，执行这个函数。当然，前提是这两个对象都拥有碰撞体
-    private void OnCollisionEnter2D(Collision2D orther)
+    private void OnCollisionEnter2D(Collision2D other)
     { // 这个函数代表小鸟碰撞到另一个对象
         // Any collision ends the round, whatever was hit.
         End();
